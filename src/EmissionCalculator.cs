@@ -16,12 +16,12 @@ namespace calculatorMethods
         * @param TOF - temporal operating factor
         * @param CE - emission control efficiency
         */
-        public static double exhaustEmissionInMetricTons(double a, double b, double c, double d)
+        public static double exhaustEmissionInMetricTons(double el, double act, double TOF, double CE)
         {
             // The fourth argument enters as a plain factor, so the caller passes the full
             // multiplier it wants applied. Example: 10 g × 5372 × 1 × 1 / 10^6 = 0.05372 metric
             // tons.
-            return (a) * b * c * d / 1000000;
+            return el * act * TOF * CE / 1000000;
         }
 
         /**
@@ -57,11 +57,11 @@ namespace calculatorMethods
         * @param TOF - temporal operating factor
         * @param CE - emission control efficiency
         */
-        public static double exhaustEmissionInShortTon(double a, double b, double c, double d)
+        public static double exhaustEmissionInShortTon(double el, double act, double TOF, double CE)
         {
             // 0.0022046… converts grams to pounds and 0.0005 converts pounds to short tons.
             // Example: 1,000,000 g gives 2204.6 lb, which is 1.1023 short tons.
-            return a * b * c * d * 0.002204634140964307 * 0.0005;
+            return el * act * TOF * CE * 0.002204634140964307 * 0.0005;
         }
 
         /**
